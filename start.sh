@@ -2,8 +2,9 @@
 # Installs what the site needs, starts PostgreSQL, builds, then serves src/ at http://127.0.0.1:8080/.
 set -e
 cd "$(dirname "$0")"
-if ! command -v fastcgi-mono-server4 mcs nginx > /dev/null; then
-  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-fastcgi-server4 mono-devel nginx-light
+packages="mono-fastcgi-server4 mono-devel nginx-light"
+if ! dpkg -s $packages > /dev/null 2>&1; then
+  apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $packages
 fi
 service postgresql start
 if ! su postgres -c "psql -lqt" | grep -qw iktato; then

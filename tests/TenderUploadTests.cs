@@ -52,12 +52,13 @@ public class TenderUploadTests
     [Fact]
     public async Task AnEmptyCallDateSavesNothing()
     {
-        var before = WebForm.Sql("SELECT sorszam, count(*) FROM sorszam, eljarasok GROUP BY sorszam");
+        static string Saved() => WebForm.Sql("SELECT (SELECT sorszam FROM sorszam), count(*) FROM eljarasok");
+        var before = Saved();
         var page = await (await WebForm.Open(Url)).Post(("txtKerveny_ido", ""), ("txtKerveny_Targy", "Targy"), ("Feltoltes_Gomb", ""));
         Assert.Contains("lblNincsKiiras", page.Html);
         Assert.DoesNotContain("lblNincsTargy", page.Html);
         Assert.Contains("alert('Hiba: Hiányzó adatok')", page.Html);
-        Assert.Equal(before, WebForm.Sql("SELECT sorszam, count(*) FROM sorszam, eljarasok GROUP BY sorszam"));
+        Assert.Equal(before, Saved());
     }
 
     [Fact]
