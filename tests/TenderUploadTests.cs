@@ -5,13 +5,13 @@ public class TenderUploadTests
     const string Url = "Tender_Upload.aspx";
     static readonly string Year = "/" + DateTime.Now.Year;
 
-    static async Task<WebForm> NewClient(bool ticked) =>
-        await (await WebForm.Open(Url)).Post(("chbxUjPartner", ticked ? "on" : null), ("__EVENTTARGET", "chbxUjPartner"));
+    static async Task<WebForm> NewClient() => await (await WebForm.Open(Url)).Post(("chbxUjPartner", "on"), ("__EVENTTARGET", "chbxUjPartner"));
+    static Task<WebForm> Untick(WebForm page) => page.Post(("chbxUjPartner", null), ("__EVENTTARGET", "chbxUjPartner"));
 
     // Records a tender for a new client, as a user does, and gives back its identifier.
     internal static async Task<string> RecordTender(string subject)
     {
-        var page = await (await NewClient(true)).Post(("txtPartnerNev", "Ceg"), ("txtKerveny_ido", "1.2"), ("txtKerveny_Targy", subject), ("Feltoltes_Gomb", ""));
+        var page = await (await NewClient()).Post(("txtPartnerNev", "Ceg"), ("txtKerveny_ido", "1.2"), ("txtKerveny_Targy", subject), ("Feltoltes_Gomb", ""));
         return Regex.Match(page.Html, "azonosítója:([^']*)'").Groups[1].Value;
     }
 
@@ -29,10 +29,10 @@ public class TenderUploadTests
     [Fact]
     public async Task NewClientSwapsTheClientListForTheNewClientFields()
     {
-        var page = await NewClient(true);
+        var page = await NewClient();
         Assert.True(page.Disabled("ddlKervenyezo_Szemely"));
         Assert.False(page.Disabled("txtPartnerNev") || page.Disabled("txtHazszam"));
-        page = await NewClient(false);
+        await Untick(page);
         Assert.False(page.Disabled("ddlKervenyezo_Szemely"));
         Assert.True(page.Disabled("txtPartnerNev") && page.Disabled("txtHazszam"));
     }
@@ -68,7 +68,7 @@ public class TenderUploadTests
         var address = $"1111,Pécs,Utca {run},5";
         WebForm.Sql("INSERT INTO szerzodesek VALUES (:'p1'); INSERT INTO ugyintezok (nev, azonosito) VALUES ('Ugy', :'p1')", run);
         var next = int.Parse(WebForm.Sql("SELECT sorszam FROM sorszam")) + 1;
-        var page = await (await NewClient(true)).Post(("txtPartnerNev", "Ceg " + run), ("txtIranyitoszam", "1111"), ("txtVaros", "Pécs"),
+        var page = await (await NewClient()).Post(("txtPartnerNev", "Ceg " + run), ("txtIranyitoszam", "1111"), ("txtVaros", "Pécs"),
             ("txtUtca", "Utca " + run), ("txtHazszam", "5"), ("ddlUgyintezo", run), ("txtKerveny_ido", "1.2"), ("txtKerveny_Targy", "T"), ("Feltoltes_Gomb", ""));
         Assert.Contains($"alert('Az ajánlat azonosítója:{next}{Year}')", page.Html);
         Assert.Contains(address, page.Options("ddlKervenyezo_Szemely"));
@@ -76,7 +76,7 @@ public class TenderUploadTests
         Assert.Equal($"Ceg {run}|{address}|{run}|1.2|T|||N|N||", WebForm.Sql("SELECT concat_ws('|', nev, cim, ugyintezo, kiiras_ido, targy," +
             " megjegyzes, hatarido, beadva, nyert, coalesce(tervszam, ''), projekt_nev) FROM eljarasok WHERE azonosito = :'p1'", next + Year));
 
-        await page.Post(("chbxUjPartner", null), ("__EVENTTARGET", "chbxUjPartner"));
+        await Untick(page);
         await page.Post(("ddlNyert", "Y"), ("__EVENTTARGET", "ddlNyert"));
         await page.Post(("ddlKervenyezo_Szemely", address), ("txt_Megjegyzes", "M"), ("txtHatarido", "3.4"), ("ddlBeadva", "Y"),
             ("ddlTervszam", run), ("txtProjektNev", "P"), ("Feltoltes_Gomb", ""));
