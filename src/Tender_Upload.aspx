@@ -52,7 +52,8 @@
   </asp:SqlDataSource>
   <asp:SqlDataSource ID="SqlSorszam" runat="server"
     ConnectionString="<%$ ConnectionStrings:iktato %>" ProviderName="<%$ ConnectionStrings:iktato.ProviderName %>"
-    SelectCommand="SELECT sorszam FROM sorszam" UpdateCommand="UPDATE sorszam SET sorszam = @UjSorszam">
+    SelectCommand="UPDATE sorszam SET sorszam = sorszam + 1 RETURNING sorszam - 1 AS sorszam"
+    UpdateCommand="UPDATE sorszam SET sorszam = GREATEST(sorszam, @UjSorszam)">
     <UpdateParameters><asp:Parameter Name="UjSorszam" Type="Int32" /></UpdateParameters>
   </asp:SqlDataSource>
   <asp:SqlDataSource ID="sqlMegrendelo" runat="server"

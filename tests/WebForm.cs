@@ -10,7 +10,8 @@ using System.Text.RegularExpressions;
 // a null value leaves a field out (an unticked check box).
 class WebForm(string url, string html)
 {
-    static readonly HttpClient Http = new() { BaseAddress = new Uri("http://127.0.0.1:8080/") };
+    // Without cookies requests run side by side, as different users' do.
+    static readonly HttpClient Http = new(new HttpClientHandler { UseCookies = false }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
     public string Html = html;
 
     public static async Task<WebForm> Open(string url) => new(url, await Http.GetStringAsync(url));
