@@ -84,7 +84,6 @@ public class TenderUploadTests
         Assert.Equal($"Ceg {run}|{address}|M|3.4|Y|Y|{run}|P", WebForm.Sql("SELECT concat_ws('|', nev, cim, megjegyzes, hatarido, beadva," +
             " nyert, tervszam, projekt_nev) FROM eljarasok WHERE azonosito = :'p1'", next + 1 + Year));
         // Tenders sent at the same time each get an identifier of their own, or the insert fails.
-        var pages = await Task.WhenAll(Enumerable.Range(0, 20).Select(_ => NewClient()));
-        await Task.WhenAll(pages.Select(p => p.Post(("txtPartnerNev", "C"), ("txtKerveny_ido", "1"), ("txtKerveny_Targy", "T"), ("Feltoltes_Gomb", ""))));
+        await Task.WhenAll(Enumerable.Range(0, 20).Select(_ => RecordTender("T")));
     }
 }
