@@ -14,9 +14,8 @@ namespace iktató.Feltoltesek
 
         protected void btnSelect_Click(object sender, EventArgs e)
         {
-            // The chosen procedure ID is copied into a text box, presumably read by the insert
-            // from there.
-            txtValasztottEljaras.Text = ddlEljarasok.SelectedValue.ToString();
+            // The chosen procedure ID is copied into a text box, which the insert reads.
+            txtValasztottEljaras.Text = ddlEljarasok.SelectedValue;
         }
 
         protected void btnFeltoltes_Click(object sender, EventArgs e)

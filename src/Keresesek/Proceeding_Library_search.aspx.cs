@@ -17,7 +17,7 @@ namespace iktató.Keresesek
 
             // This only sets the parameter; the library list reloads with the chosen procedure ID
             // when the data source next binds.
-            sqlEljarasKonyvtarak.SelectParameters["par_EljarasID"].DefaultValue = ddlEljarasok.SelectedValue.ToString();
+            sqlEljarasKonyvtarak.SelectParameters["par_EljarasID"].DefaultValue = ddlEljarasok.SelectedValue;
         }
 
         protected void btnSearch_Click(object sender, EventArgs e)
