@@ -119,7 +119,7 @@ namespace iktató
             // that year.
             int SorSzam = Convert.ToInt32(DropDownList1.SelectedValue);
             SorSzam++;
-            txtAzonosito.Text = Convert.ToString(SorSzam) + "/" + Convert.ToString(DateTime.Now.Year);
+            txtAzonosito.Text = SorSzam + "/" + DateTime.Now.Year;
 
 
             // The incremented serial is written back at once, on every bind of DropDownList1,
